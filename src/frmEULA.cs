@@ -35,8 +35,9 @@ namespace SQLServerInstanceFinder
 
         private void btnDecline_Click(object sender, EventArgs e)
         {
-            // Ends the whole application, not just this dialog, and boolUserAccepted stays false.
-            Application.Exit();
+            // Closes the dialog with boolUserAccepted still false, so frmMain_Load ends the whole
+            // application once the modal loop has returned.
+            this.Close();
         }
 
         private void btnAccept_Click(object sender, EventArgs e)
