@@ -1,0 +1,127 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SQLServerInstanceFinder.Tests
+{
+    /// <summary>
+    /// Starts the program as Program.Main does and plays a user's steps in its windows. A Timer started
+    /// before Application.Run ticks inside every modal loop too; each tick tries the next step until it acts.
+    /// </summary>
+    static class User
+    {
+        public const string AppKey = @"Software\TaldaLor\SQLServerInstanceFinderPortable";
+
+        /// <summary>
+        /// A working folder of the test's own: the SMO file that Find checks for, the SQL Server Browser
+        /// answers and the SQLBrowser service state; the licence agreement not accepted.
+        /// </summary>
+        public static void NewMachine(bool smo = true, string answers = "", string sqlBrowser = null)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "finder-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            Directory.SetCurrentDirectory(folder);
+            if (smo)
+                File.WriteAllText(@"C:\Program Files\Microsoft SQL Server\110\SDK\Assemblies\Microsoft.SqlServer.Smo.dll", "");
+            File.WriteAllText("answers.txt", answers);
+            Environment.SetEnvironmentVariable("SQLBROWSER_ANSWERS", Path.Combine(folder, "answers.txt"));
+            if (sqlBrowser != null)
+                File.WriteAllText("SQLBrowser", sqlBrowser);
+            Environment.SetEnvironmentVariable("SERVICE_STATES", folder);
+            Registry.CurrentUser.CreateSubKey(AppKey).DeleteValue("EULAAccepted", false);
+        }
+
+        /// <summary>True when every step was taken and the program ended by itself within 30 seconds.</summary>
+        public static bool Run(params Func<bool>[] steps)
+        {
+            int next = 0;
+            bool timedOut = false;
+            DateTime deadline = DateTime.Now.AddSeconds(30);
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                if (DateTime.Now > deadline && !timedOut)
+                {
+                    timedOut = true;
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                        form.Close();
+                }
+                else if (next < steps.Length && !timedOut)
+                {
+                    next++;
+                    if (!steps[next - 1]())
+                        next--;
+                }
+            };
+            timer.Start();
+            Application.Run(new frmMain());
+            timer.Stop();
+            return next == steps.Length && !timedOut;
+        }
+
+        public static frmMain Main
+        {
+            get { return Application.OpenForms.OfType<frmMain>().FirstOrDefault(); }
+        }
+
+        public static string Status
+        {
+            get { return ((StatusStrip)Main.Controls["statusBar"]).Items[0].Text; }
+        }
+
+        public static string Instances
+        {
+            get { return Main.Controls["txtSQLInstancesFound"].Text; }
+        }
+
+        /// <summary>Acts on the main window once it is shown and no dialog is open over it.</summary>
+        public static Func<bool> Do(Action<frmMain> act)
+        {
+            return () =>
+            {
+                if (Main == null || !Main.Visible || Application.OpenForms.Cast<Form>().Any(f => f.Modal))
+                    return false;
+                act(Main);
+                return true;
+            };
+        }
+
+        public static Func<bool> Click(string control)
+        {
+            return Do(main => ((Button)main.Controls[control]).PerformClick());
+        }
+
+        public static Func<bool> Menu(string menu, string item)
+        {
+            return Do(main => ((ToolStripMenuItem)main.MainMenuStrip.Items[menu]).DropDownItems[item].PerformClick());
+        }
+
+        public static Func<bool> Until(Func<bool> condition)
+        {
+            return condition;
+        }
+
+        /// <summary>Clicks the button in the open window of that title or type name (a message box shows its caption).</summary>
+        public static Func<bool> Answer(string window, string button)
+        {
+            return () =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Text == window || f.GetType().Name == window);
+                Button target = form == null ? null : form.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == button);
+                if (target == null)
+                    return false;
+                target.PerformClick();
+                return true;
+            };
+        }
+
+        public static readonly Func<bool> Agree = Answer("frmEULA", "Agree");
+
+        public static readonly Func<bool> ScanDone = Until(() => Main != null && Status.StartsWith("Total SQL Server Instances Found"));
+    }
+}
