@@ -12,6 +12,8 @@ namespace SQLServerInstanceFinder.Tests
     /// <summary>
     /// Starts the program as Program.Main does and plays a user's steps in its windows. A Timer started
     /// before Application.Run ticks inside every modal loop too; each tick tries the next step until it acts.
+    /// Mono does not fire a tick inside the last one, so a step posts its click: the dialog that the click
+    /// opens runs its loop after the tick.
     /// </summary>
     static class User
     {
@@ -48,25 +50,28 @@ namespace SQLServerInstanceFinder.Tests
                 if (DateTime.Now > deadline && !timedOut)
                 {
                     timedOut = true;
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                    foreach (Form form in Windows.Reverse())
                         form.Close();
                 }
-                else if (next < steps.Length && !timedOut)
+                else if (next < steps.Length && !timedOut && steps[next]())
                 {
                     next++;
-                    if (!steps[next - 1]())
-                        next--;
                 }
             };
             timer.Start();
-            Application.Run(new frmMain());
+            Main = new frmMain();
+            Application.Run(Main);
             timer.Stop();
             return next == steps.Length && !timedOut;
         }
 
-        public static frmMain Main
+        /// <summary>The main window of the running program.</summary>
+        public static frmMain Main;
+
+        /// <summary>The program's open windows; under Mono a main window that Load closed stays listed, disposed.</summary>
+        static Form[] Windows
         {
-            get { return Application.OpenForms.OfType<frmMain>().FirstOrDefault(); }
+            get { return Application.OpenForms.Cast<Form>().Where(f => !f.IsDisposed).ToArray(); }
         }
 
         public static string Status
@@ -84,9 +89,10 @@ namespace SQLServerInstanceFinder.Tests
         {
             return () =>
             {
-                if (Main == null || !Main.Visible || Application.OpenForms.Cast<Form>().Any(f => f.Modal))
+                if (Main == null || !Main.Visible || Windows.Any(f => f.Modal))
                     return false;
-                act(Main);
+                frmMain main = Main;
+                main.BeginInvoke(new Action(() => act(main)));
                 return true;
             };
         }
@@ -101,27 +107,24 @@ namespace SQLServerInstanceFinder.Tests
             return Do(main => ((ToolStripMenuItem)main.MainMenuStrip.Items[menu]).DropDownItems[item].PerformClick());
         }
 
-        public static Func<bool> Until(Func<bool> condition)
-        {
-            return condition;
-        }
-
-        /// <summary>Clicks the button in the open window of that title or type name (a message box shows its caption).</summary>
+        /// <summary>Clicks the button in the open window of that title or type name (a message box shows its caption,
+        /// the save dialog is a DialogForm).</summary>
         public static Func<bool> Answer(string window, string button)
         {
             return () =>
             {
-                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Text == window || f.GetType().Name == window);
-                Button target = form == null ? null : form.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == button);
+                Form form = Windows.LastOrDefault(f => f.Text == window || f.GetType().Name == window);
+                Button target = form == null ? null : new[] { form.AcceptButton as Button }.Concat(form.Controls.OfType<Button>())
+                    .FirstOrDefault(b => b != null && b.Text.Replace("&", "") == button);
                 if (target == null)
                     return false;
-                target.PerformClick();
+                target.BeginInvoke(new Action(target.PerformClick));
                 return true;
             };
         }
 
         public static readonly Func<bool> Agree = Answer("frmEULA", "Agree");
 
-        public static readonly Func<bool> ScanDone = Until(() => Main != null && Status.StartsWith("Total SQL Server Instances Found"));
+        public static readonly Func<bool> ScanDone = () => Status.StartsWith("Total SQL Server Instances Found");
     }
 }
