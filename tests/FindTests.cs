@@ -40,7 +40,7 @@ namespace SQLServerInstanceFinder.Tests
         [Fact]
         public void SearchLocalMachineListsOnlyThisMachinesInstance()
         {
-            string[] seen = FindThenRead(Answers, User.Click("btnEnumerateSQLLocalServer"), User.ScanDone);
+            string[] seen = FindThenRead(Answers, User.Find, User.ScanDone);
             Assert.Equal(LocalEntry, seen[0]);
             Assert.Equal("Total SQL Server Instances Found: 1", seen[1]);
         }
@@ -48,7 +48,7 @@ namespace SQLServerInstanceFinder.Tests
         [Fact]
         public void SearchLANListsEveryAnswer()
         {
-            string[] seen = FindThenRead(Answers, TickLAN, User.Click("btnEnumerateSQLLocalServer"), User.ScanDone);
+            string[] seen = FindThenRead(Answers, TickLAN, User.Find, User.ScanDone);
             Assert.Equal(LocalEntry + Entry("DBHOST", "DBHOST", "[Default]", "SQL Server 2012", "No", "No"), seen[0]);
             Assert.Equal("Total SQL Server Instances Found: 2", seen[1]);
         }
@@ -71,10 +71,10 @@ namespace SQLServerInstanceFinder.Tests
 
             // SMO gives the default instance no instance name; the LAN scan names it [Default], keeps the
             // Browser's own Yes and No, and shows what an answer leaves out as [Unknown].
-            string[] local = FindThenRead(answers, User.Click("btnEnumerateSQLLocalServer"), User.ScanDone);
+            string[] local = FindThenRead(answers, User.Find, User.ScanDone);
             Assert.Equal(versions + Entry(Local, Local, "[Unknown]", "[Unknown]", "Yes", "No"), local[0]);
 
-            string[] lan = FindThenRead(answers, TickLAN, User.Click("btnEnumerateSQLLocalServer"), User.ScanDone);
+            string[] lan = FindThenRead(answers, TickLAN, User.Find, User.ScanDone);
             Assert.Equal(versions +
                 Entry(Local, Local, "[Default]", "[Unknown]", "Yes", "[Unknown]") +
                 Entry("\\E", "[Unknown]", "E", "SQL Server 2008 R2", "No", "No"), lan[0]);

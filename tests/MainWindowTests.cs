@@ -10,14 +10,12 @@ namespace SQLServerInstanceFinder.Tests
     {
         static readonly string Answers = "ServerName;" + Environment.MachineName + ";InstanceName;SQLEXPRESS;IsClustered;No;Version;10.50.1600.1;;\n";
 
-        static readonly Func<bool> Find = User.Click("btnEnumerateSQLLocalServer");
-
         [Fact]
         public void WithoutSMOFindOpensTheErrorFormAndRunsNoScan()
         {
             User.NewMachine(smo: false, answers: Answers);
             string status = null;
-            Assert.True(User.Run(User.Agree, Find, User.Answer("frmErrorSMO", "Close"),
+            Assert.True(User.Run(User.Agree, User.Find, User.Answer("frmErrorSMO", "Close"),
                 User.Do(main => { status = User.Status + User.Instances; main.Close(); })));
             Assert.Equal("Welcome to TaldaLor SQL Server Instance Finder v1.0!", status);
         }
@@ -27,13 +25,13 @@ namespace SQLServerInstanceFinder.Tests
         {
             User.NewMachine(answers: Answers, sqlBrowser: "Stopped");
             string status = null;
-            Assert.True(User.Run(User.Agree, Find, User.Answer("Error Message", "Yes"), User.Answer("SQL Server Browser Service", "OK"),
+            Assert.True(User.Run(User.Agree, User.Find, User.Answer("Error Message", "Yes"), User.Answer("SQL Server Browser Service", "OK"),
                 User.ScanDone, User.Do(main => { status = User.Status; main.Close(); })));
             Assert.Equal("Running", File.ReadAllText("SQLBrowser"));
             Assert.Equal("Total SQL Server Instances Found: 1", status);
 
             User.NewMachine(answers: Answers, sqlBrowser: "Stopped");
-            Assert.True(User.Run(User.Agree, Find, User.Answer("Error Message", "No"),
+            Assert.True(User.Run(User.Agree, User.Find, User.Answer("Error Message", "No"),
                 User.Do(main => { status = User.Status; main.Close(); })));
             Assert.Equal("Stopped", File.ReadAllText("SQLBrowser"));
             Assert.Equal("Welcome to TaldaLor SQL Server Instance Finder v1.0!", status);
@@ -68,7 +66,7 @@ namespace SQLServerInstanceFinder.Tests
             User.NewMachine(answers: Answers);
             string file = Path.GetFullPath("list.txt");
             string[] seen = null;
-            Assert.True(User.Run(User.Agree, Find, User.ScanDone,
+            Assert.True(User.Run(User.Agree, User.Find, User.ScanDone,
                 User.Do(main => ((SaveFileDialog)typeof(frmMain).GetField("dlgSaveFile", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).FileName = file),
                 User.Click("btnExportToTextFile"),
                 User.Answer("DialogForm", "Save"),

@@ -125,6 +125,8 @@ namespace SQLServerInstanceFinder.Tests
 
         public static readonly Func<bool> Agree = Answer("frmEULA", "Agree");
 
+        public static readonly Func<bool> Find = Click("btnEnumerateSQLLocalServer");
+
         public static readonly Func<bool> ScanDone = () => Status.StartsWith("Total SQL Server Instances Found");
     }
 }
