@@ -204,6 +204,7 @@ namespace SQLServerInstanceFinder
                     threadStarted = true;
                     backgroundWorker1.WorkerSupportsCancellation = true;
                     picSpinner.Visible = true;
+                    btnEnumerateSQLLocalServer.Enabled = false;
                     backgroundWorker1.RunWorkerAsync();
                     // Returning here skips the reset to false below.
                     return;
@@ -232,7 +233,7 @@ namespace SQLServerInstanceFinder
                 ////Search LOCALHOST
                 if (chkSearchLocalhost.Checked)
                 {
-                    lblStatusBar.Text = "Scanning Local Machine for SQL Server Instances...";
+                    this.Invoke(new MethodInvoker(delegate { lblStatusBar.Text = "Scanning Local Machine for SQL Server Instances..."; }));
 
                     // The count restarts for each scan. RunWorkerCompleted2 reads it for the
                     // status bar text.
@@ -372,7 +373,7 @@ namespace SQLServerInstanceFinder
                 ////Search LAN
                 else if (chkSearchLAN.Checked)
                 {
-                    lblStatusBar.Text = "Scanning Local Area Network for SQL Server Instances...";
+                    this.Invoke(new MethodInvoker(delegate { lblStatusBar.Text = "Scanning Local Area Network for SQL Server Instances..."; }));
 
                     totalInstances = 0;
 
@@ -509,10 +510,14 @@ namespace SQLServerInstanceFinder
             // The completion handler runs on the UI thread, so the spinner and status bar can be
             // updated directly here.
             picSpinner.Visible = false;
+            btnEnumerateSQLLocalServer.Enabled = true;
 
             // The total counts every row, including the scope-error case, where it stays at its
-            // previous value.
-            lblStatusBar.Text = "Total SQL Server Instances Found: " + totalInstances;
+            // previous value. A scan that failed shows its error instead.
+            if (e.Error != null)
+                lblStatusBar.Text = "Error: " + e.Error.Message;
+            else
+                lblStatusBar.Text = "Total SQL Server Instances Found: " + totalInstances;
 
             backgroundWorker1.CancelAsync();
         }

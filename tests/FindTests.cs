@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -51,6 +52,26 @@ namespace SQLServerInstanceFinder.Tests
             string[] seen = FindThenRead(Answers, TickLAN, User.Find, User.ScanDone);
             Assert.Equal(LocalEntry + Entry("DBHOST", "DBHOST", "[Default]", "SQL Server 2012", "No", "No"), seen[0]);
             Assert.Equal("Total SQL Server Instances Found: 2", seen[1]);
+        }
+
+        [Fact]
+        public void AScanRunsOneAtATimeAndTellsWhenItFails()
+        {
+            string[] seen = FindThenRead(Answers, User.Do(main =>
+            {
+                Button find = (Button)main.Controls["btnEnumerateSQLLocalServer"];
+                find.PerformClick();
+                find.PerformClick();
+            }), User.ScanDone, TickLAN, User.Find, () => User.Status == "Total SQL Server Instances Found: 2");
+            Assert.Equal(LocalEntry + Entry("DBHOST", "DBHOST", "[Default]", "SQL Server 2012", "No", "No"), seen[0]);
+
+            // Browser answers that cannot be read, as from a network that fails.
+            FileStream answers = null;
+            seen = FindThenRead(Answers,
+                User.Do(main => answers = File.Open(Environment.GetEnvironmentVariable("SQLBROWSER_ANSWERS"), FileMode.Open, FileAccess.Read, FileShare.None)),
+                User.Find, () => User.Status.StartsWith("Error: "));
+            answers.Dispose();
+            Assert.Equal("", seen[0]);
         }
 
         [Fact]

@@ -58,12 +58,19 @@ namespace SQLServerInstanceFinder.Tests
                     next++;
                 }
             };
+            thrown = null;
             timer.Start();
+            // A window touched from another thread fails, as it does under a debugger on Windows.
+            Control.CheckForIllegalCrossThreadCalls = true;
             Main = new frmMain();
             Application.Run(Main);
             timer.Stop();
+            Assert.Null(thrown);
             return next == steps.Length && !timedOut;
         }
+
+        /// <summary>What an action on the main window threw; it closes the program and fails the run.</summary>
+        static Exception thrown;
 
         /// <summary>The main window of the running program.</summary>
         public static frmMain Main;
@@ -92,7 +99,11 @@ namespace SQLServerInstanceFinder.Tests
                 if (Main == null || !Main.Visible || Windows.Any(f => f.Modal))
                     return false;
                 frmMain main = Main;
-                main.BeginInvoke(new Action(() => act(main)));
+                main.BeginInvoke(new Action(() =>
+                {
+                    try { act(main); }
+                    catch (Exception ex) { thrown = ex; main.Close(); }
+                }));
                 return true;
             };
         }
