@@ -27,7 +27,7 @@ namespace SQLServerInstanceFinder
 
                 if (action == 2)
                 {
-                    if (!myService.Status.Equals("Stopped"))
+                    if (!myService.Status.Equals(ServiceControllerStatus.Stopped))
                     {
                         myService.Stop();
                         myService.WaitForStatus(ServiceControllerStatus.Stopped);
@@ -36,13 +36,13 @@ namespace SQLServerInstanceFinder
 
                 if (action == 3)
                 {
-                    if (!myService.Status.Equals("Running"))
+                    if (!myService.Status.Equals(ServiceControllerStatus.Stopped))
                     {
                         myService.Stop();
                         myService.WaitForStatus(ServiceControllerStatus.Stopped);
-                        myService.Start();
-                        myService.WaitForStatus(ServiceControllerStatus.Running);                        
                     }
+                    myService.Start();
+                    myService.WaitForStatus(ServiceControllerStatus.Running);
                 }
             }
             catch (Exception ex)
@@ -56,11 +56,13 @@ namespace SQLServerInstanceFinder
         {
             try
             {
-                ServiceController myService = new ServiceController(serviceName, machineName);
-                // Gives the enum name, such as Running or Stopped. On failure the exception
-                // message is returned instead, so callers cannot tell an error from a status by
-                // type.
-                return myService.Status.ToString();
+                using (ServiceController myService = new ServiceController(serviceName, machineName))
+                {
+                    // Gives the enum name, such as Running or Stopped. On failure the exception
+                    // message is returned instead, so callers cannot tell an error from a status by
+                    // type.
+                    return myService.Status.ToString();
+                }
             }
             catch (Exception ex)
             {

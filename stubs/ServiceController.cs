@@ -7,7 +7,7 @@ using System.Threading;
 
 namespace System.ServiceProcess
 {
-    public class ServiceController
+    public class ServiceController : IDisposable
     {
         private readonly string serviceName;
         private readonly string machineName;
@@ -39,6 +39,10 @@ namespace System.ServiceProcess
             {
                 Thread.Sleep(100);
             }
+        }
+
+        public void Dispose()
+        {
         }
 
         private string StateFile()
