@@ -243,9 +243,7 @@ namespace SQLServerInstanceFinder
                     {
                         // DoWork2 runs on a worker thread, so the text box is cleared through
                         // Invoke on the UI thread. When InvokeRequired is false, no clear happens.
-                        ClearTextCallback d = new ClearTextCallback(clearText);
-
-                        this.Invoke(d);
+                        this.Invoke(new ClearTextCallback(clearText));
                     }
 
                     string name = "";
@@ -379,14 +377,12 @@ namespace SQLServerInstanceFinder
 
                     if (txtSQLInstancesFound.InvokeRequired)
                     {
-                        ClearTextCallback d = new ClearTextCallback(clearText);
-
-                        this.Invoke(d);
+                        this.Invoke(new ClearTextCallback(clearText));
                     }
 
                     string ServerName = "";
                     string InstanceName = "";
-                    string mySQLServerName = "";
+                    string fullInstanceName = "";
                     // The defaults are set again for every row below, so values never carry over
                     // from the previous source.
                     string isLocal = "No";
@@ -406,7 +402,7 @@ namespace SQLServerInstanceFinder
 
                             ServerName = "";
                             InstanceName = "";
-                            mySQLServerName = "";
+                            fullInstanceName = "";
                             isLocal = "No";
                             isClustered = "";
 
@@ -438,12 +434,12 @@ namespace SQLServerInstanceFinder
                                 // The full name is built from the raw ServerName before the
                                 // [Unknown] substitution below, so it can be empty even when
                                 // Server Name shows [Unknown].
-                                mySQLServerName = row["ServerName"].ToString();
+                                fullInstanceName = row["ServerName"].ToString();
                                 InstanceName = "[Default]";
                             }
                             else
                             {
-                                mySQLServerName = row["ServerName"].ToString() + "\\" + row["InstanceName"].ToString();
+                                fullInstanceName = row["ServerName"].ToString() + "\\" + row["InstanceName"].ToString();
                                 InstanceName = row["InstanceName"].ToString();
                             }
 
@@ -491,7 +487,7 @@ namespace SQLServerInstanceFinder
                             if (txtSQLInstancesFound.InvokeRequired)
                             {
                                 SetTextCallback f1 = new SetTextCallback(setText);
-                                this.Invoke(f1, new object[] { "Full Instance Name: " + mySQLServerName + Environment.NewLine });
+                                this.Invoke(f1, new object[] { "Full Instance Name: " + fullInstanceName + Environment.NewLine });
                                 this.Invoke(f1, new object[] { "Server Name: " + ServerName + Environment.NewLine});
                                 this.Invoke(f1, new object[] { "Instance Name: " + InstanceName + Environment.NewLine});
                                 this.Invoke(f1, new object[] { "Version: " + sqlVersion + Environment.NewLine });
