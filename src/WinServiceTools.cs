@@ -15,7 +15,7 @@ namespace SQLServerInstanceFinder
             try
             {
                 ServiceController myService = new ServiceController(serviceName, machineName);
-                if (action == 1)
+                if (action == FormActions.Start)
                 {
                     // The status enum's name is compared in upper case, e.g. "RUNNING".
                     if (!myService.Status.ToString().ToUpper().Equals("RUNNING"))
